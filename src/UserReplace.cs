@@ -84,7 +84,7 @@ namespace TextEditor
                 if (!bl)
                 {
                     rtb.Focus();
-                    int l = fieldReplace.Text.Length;
+                    int l = fieldReplace.Text.Trim().Length;
                     rtb.Select(pos, l);
                     rtb.SelectedText = fieldBy.Text;
                     rtb.Select(pos, fieldBy.Text.Length);
@@ -93,7 +93,7 @@ namespace TextEditor
                 else
                 {
                     rtb.Focus();
-                    int l = fieldReplace.Text.Length;
+                    int l = fieldReplace.Text.Trim().Length;
                     rtb.Select(pos, l);
                     rtb.SelectedText = fieldBy.Text;
                     rtb.Select(pos, fieldBy.Text.Length);
