@@ -45,7 +45,11 @@ namespace TextEditor
             try
             {
                 start = 0;
-                CheckText(true);
+                do
+                {
+                    CheckText(true);
+                }
+                while (start > 0);
             }
             catch
             {
@@ -98,7 +102,6 @@ namespace TextEditor
                     rtb.SelectedText = fieldBy.Text;
                     rtb.Select(pos, fieldBy.Text.Length);
                     start = pos + fieldBy.Text.Length;
-                    CheckText(true);
                 }
             }
             else
@@ -126,6 +129,10 @@ namespace TextEditor
                     rtb.SelectedText = fieldBy.Text;
                     rtb.Select(pos + star, fieldBy.Text.Length);
                     start = pos + star + fieldBy.Text.Length;
+                    if (l == 0)
+                    {
+                        start = pos < str.Length ? start + 1 : 0;//step past an empty match; after one at the end, the top comes next
+                    }
                 }
                 else
                 {
@@ -144,7 +151,10 @@ namespace TextEditor
                     rtb.Select(pos + star, l);
                     rtb.SelectedText = fieldBy.Text;
                     start = pos + star + fieldBy.Text.Length;
-                    CheckText(true);
+                    if (l == 0)
+                    {
+                        start = pos < str.Length ? start + 1 : 0;//step past an empty match; after one at the end, the top comes next
+                    }
                 }
                 else
                 {

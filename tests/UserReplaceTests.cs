@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,14 +13,22 @@ namespace TextEditor.Tests
         private readonly RichTextBox rtb = new RichTextBox();
         private readonly UserReplace bar;
 
-        public UserReplaceTests()
+        public UserReplaceTests() : this(true)
+        {
+        }
+
+        // inForm false: the bar and its box stand alone, with no form to paint each change
+        private UserReplaceTests(bool inForm)
         {
             bar = new UserReplace(rtb);
-            rtb.Dock = DockStyle.Fill;
-            bar.Dock = DockStyle.Top;
-            form.Controls.Add(rtb);
-            form.Controls.Add(bar);
-            form.Show();
+            if (inForm)
+            {
+                rtb.Dock = DockStyle.Fill;
+                bar.Dock = DockStyle.Top;
+                form.Controls.Add(rtb);
+                form.Controls.Add(bar);
+                form.Show();
+            }
         }
 
         public void Dispose()
@@ -105,6 +114,38 @@ namespace TextEditor.Tests
             Assert.Equal(expected, rtb.Text);
         }
 
+        // Replace All through a fixture of its own, on a thread whose small stack a call per match
+        // overflows within 2000 matches, or 1000 with Use Regex; null when it runs past a minute.
+        private static string ReplaceAllOnASmallStack(string text, string replace, string by, bool regex)
+        {
+            string result = null;
+            Thread thread = new Thread(() =>
+            {
+                using (UserReplaceTests fixture = new UserReplaceTests(false))
+                {
+                    fixture.Fill(text, replace, by);
+                    if (regex)
+                    {
+                        fixture.Menu("checkRegex").PerformClick();
+                    }
+                    fixture.ReplaceAll();
+                    result = fixture.rtb.Text;
+                }
+            }, 64 * 1024);
+            thread.IsBackground = true;
+            thread.Start();
+            thread.Join(TimeSpan.FromMinutes(1));
+            return result;
+        }
+
+        [Fact]
+        public void ReplaceAllEndsOnThousandsOfMatchesAndOnEmptyRegexMatches()
+        {
+            Assert.Equal(new string('b', 2000), ReplaceAllOnASmallStack(new string('a', 2000), "a", "b", false));
+            string many = new string('a', 1000);
+            Assert.Equal("#" + many.Replace("a", "a#"), ReplaceAllOnASmallStack(many, "x*", "#", true));
+        }
+
         [Fact]
         public void UseRegexDrivesBothButtons()
         {
@@ -123,6 +164,18 @@ namespace TextEditor.Tests
             Find<TextBox>("fieldReplace").Text = "[";
             ReplaceAll();
             Assert.Equal("a# b# c#", rtb.Text);
+
+            Fill("abc", "x*", "#"); // empty matches: each is passed over, and after the last at the end the top comes next
+            for (int i = 0; i < 5; i++)
+            {
+                Replace();
+            }
+            Assert.Equal("##a#b#c#", rtb.Text);
+
+            Fill("abc", "x*", "#");
+            ReplaceAll();
+            Replace();
+            Assert.Equal("##a#b#c#", rtb.Text);
         }
 
         [Fact]
