@@ -66,7 +66,7 @@ namespace TextEditor
             this.fieldReplace.Focus();
         }
 
-        private void CheckText(bool bl)
+        private void CheckText(bool replaceAll)
         {
             int pos = -1;
 
@@ -78,14 +78,14 @@ namespace TextEditor
                 }
                 else
                 {
-                    SelectRegex(fieldReplace.Text.Trim(), start, bl);
+                    SelectRegex(fieldReplace.Text.Trim(), start, replaceAll);
                     return;
                 }
             }
 
             if (pos >= 0)
             {
-                if (!bl)
+                if (!replaceAll)
                 {
                     rtb.Focus();
                     int l = fieldReplace.Text.Trim().Length;
@@ -110,13 +110,13 @@ namespace TextEditor
             }
         }
 
-        private void SelectRegex(string search, int star, bool bl)
+        private void SelectRegex(string search, int star, bool replaceAll)
         {
             Regex r = new Regex(search);//create expression
 
             string str = rtb.Text.Substring(star);
 
-            if (!bl)
+            if (!replaceAll)
             {
                 Match m = r.Match(str);
                 int pos = m.Index;
