@@ -110,11 +110,11 @@ namespace TextEditor
             }
         }
 
-        private void SelectRegex(string search, int star, bool replaceAll)
+        private void SelectRegex(string search, int startIndex, bool replaceAll)
         {
             Regex r = new Regex(search);//create expression
 
-            string str = rtb.Text.Substring(star);
+            string str = rtb.Text.Substring(startIndex);
 
             if (!replaceAll)
             {
@@ -125,10 +125,10 @@ namespace TextEditor
                 if (m.Success)
                 {
                     rtb.Focus();
-                    rtb.Select(pos + star, l);
+                    rtb.Select(pos + startIndex, l);
                     rtb.SelectedText = fieldBy.Text;
-                    rtb.Select(pos + star, fieldBy.Text.Length);
-                    start = pos + star + fieldBy.Text.Length;
+                    rtb.Select(pos + startIndex, fieldBy.Text.Length);
+                    start = pos + startIndex + fieldBy.Text.Length;
                     if (l == 0)
                     {
                         start = pos < str.Length ? start + 1 : 0;//step past an empty match; after one at the end, the top comes next
@@ -148,9 +148,9 @@ namespace TextEditor
                 if (m.Success)
                 {
                     rtb.Focus();
-                    rtb.Select(pos + star, l);
+                    rtb.Select(pos + startIndex, l);
                     rtb.SelectedText = fieldBy.Text;
-                    start = pos + star + fieldBy.Text.Length;
+                    start = pos + startIndex + fieldBy.Text.Length;
                     if (l == 0)
                     {
                         start = pos < str.Length ? start + 1 : 0;//step past an empty match; after one at the end, the top comes next
@@ -163,7 +163,7 @@ namespace TextEditor
             }
         }
 
-        public int FindMyText(string text, int star)
+        public int FindMyText(string text, int startIndex)
         {
             int res = -1;
 
@@ -171,7 +171,7 @@ namespace TextEditor
             bool matchWord = checkWord.Checked;
             RichTextBoxFinds opt = RichTextBoxFinds.None;
 
-            if (text.Length > 0 && star >= 0)
+            if (text.Length > 0 && startIndex >= 0)
             {
                 if (matchCase)
                 {
@@ -182,7 +182,7 @@ namespace TextEditor
                     opt |= RichTextBoxFinds.WholeWord;
                 }
 
-                int index = rtb.Find(text, star, opt);
+                int index = rtb.Find(text, startIndex, opt);
 
                 if (index >= 0)
                 {
